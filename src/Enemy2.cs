@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Enemy2 : MonoBehaviour
+{
+    public float speed;
+}
