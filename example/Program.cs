@@ -31,8 +31,9 @@ public static class Program
     {
         var scene = new Scene();
         var behaviour = scene.Add((MonoBehaviour)Activator.CreateInstance(spawner));
-        var enemy = Activator.CreateInstance(Field(behaviour, "enemy").FieldType);
-        Field(behaviour, "enemy").SetValue(behaviour, enemy);
+        var enemyField = Field(behaviour, "enemy");
+        var enemy = Activator.CreateInstance(enemyField.FieldType);
+        enemyField.SetValue(behaviour, enemy);
         Field(behaviour, "enemyPrefab").SetValue(behaviour, new Transform());
         Field(behaviour, "spawnPoint").SetValue(behaviour, new Transform { position = new Vector3(0, 0, 10) });
         var speed = enemy.GetType().GetField("speed");
