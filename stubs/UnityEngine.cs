@@ -92,7 +92,8 @@ namespace UnityEngine
     public class Scene
     {
         public readonly List<Transform> objects = new List<Transform>();
-        private readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+        private readonly List<(MonoBehaviour behaviour, MethodInfo update)> behaviours =
+            new List<(MonoBehaviour, MethodInfo)>();
 
         /// <summary>Seconds played since the scene was loaded.</summary>
         public double time { get; private set; }
@@ -100,23 +101,22 @@ namespace UnityEngine
         public T Add<T>(T behaviour) where T : MonoBehaviour
         {
             behaviour.scene = this;
-            behaviours.Add(behaviour);
+            // Update is found once, by reflection as the engine does, since it is private.
+            behaviours.Add((behaviour, behaviour.GetType()
+                .GetMethod("Update", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)));
             return behaviour;
         }
 
-        // One frame: every behaviour's Update, found by reflection as the engine does, then every
-        // coroutine whose wait has run out.
+        // One frame: every behaviour's Update, then every coroutine whose wait has run out.
         public void Step(float deltaTime)
         {
             Time.deltaTime = deltaTime;
             time += deltaTime;
-            foreach (var behaviour in behaviours)
+            foreach (var (behaviour, update) in behaviours)
             {
-                behaviour.GetType()
-                    .GetMethod("Update", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                    ?.Invoke(behaviour, null);
+                update?.Invoke(behaviour, null);
             }
-            foreach (var behaviour in behaviours)
+            foreach (var (behaviour, _) in behaviours)
             {
                 behaviour.ResumeCoroutines();
             }
