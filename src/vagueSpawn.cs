@@ -38,12 +38,12 @@ public class vagueSpawn : MonoBehaviour
             nbmout = nbmout + 1;
         }
 
-        if(nbmout <= (4))
+        if(nbmout <= 4)
         {
             timeBetweenWaves = 20f;
         }
 
-        if (nbmout > (4))
+        if (nbmout > 4)
         {
             timeBetweenWaves = 25f;
         }
